@@ -1,0 +1,20 @@
+using BRIRINEX.Commands.Base;
+
+namespace BRIRINEX.Commands.Specific
+{
+    /// <summary>
+    /// Represents an advanced set value command.
+    /// </summary>
+    public class SetValueCommand : AdvancedCommand
+    {
+        /// <summary>
+        /// Creates a set value command from scratch.
+        /// </summary>
+        /// <param name="identifier">The custom omnirig identifier.</param>
+        /// <param name="value">The value to set.</param>
+        public SetValueCommand(string identifier, string value)
+            : base(identifier, CommandReference.ModifierSetValue, value)
+        {
+        }
+    }
+}
