@@ -34,7 +34,7 @@ namespace BRIRINEX.Commands
         {
             // Frequencies are sent as whole hertz, rounded with banker's rounding by default, so
             // 7100000.5 Hz becomes 7100000.
-            long newValue = (long)Math.Round(value.GetValueIn(FrequencyUnit.Hertz), 0);
+            long newValue = (long)Math.Round(value.GetValueIn(FrequencyUnit.Hz), 0);
             return new SetValueCommand(CommandReference.CmdCenterFrequencyIdentifier, newValue.ToString());
         }
 
@@ -42,7 +42,7 @@ namespace BRIRINEX.Commands
         {
             // Same whole-hertz rounding as the center frequency, sent under the transceiver
             // frequency identifier.
-            long newValue = (long)Math.Round(value.GetValueIn(FrequencyUnit.Hertz), 0);
+            long newValue = (long)Math.Round(value.GetValueIn(FrequencyUnit.Hz), 0);
             return new SetValueCommand(CommandReference.CmdTrxFrequencyIdentifier, newValue.ToString());
         }
 

@@ -16,23 +16,23 @@ namespace BRIRINEX.Control.Converter
 			switch (scanWidth)
 			{
 				case AnalyzerScanWidth.Span10KHz:
-					return new FrequencyValue(10, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(10, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span20KHz:
-					return new FrequencyValue(20, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(20, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span50KHz:
-					return new FrequencyValue(50, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(50, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span100KHz:
-					return new FrequencyValue(100, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(100, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span200KHz:
-					return new FrequencyValue(200, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(200, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span300KHz:
-					return new FrequencyValue(300, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(300, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span500KHz:
-					return new FrequencyValue(500, FrequencyUnit.Kiloherz);
+					return new FrequencyValue(500, FrequencyUnit.KHz);
 				case AnalyzerScanWidth.Span1MHz:
-					return new FrequencyValue(1, FrequencyUnit.Megaherz);
+					return new FrequencyValue(1, FrequencyUnit.MHz);
 				case AnalyzerScanWidth.Span2MHz:
-					return new FrequencyValue(2, FrequencyUnit.Megaherz);
+					return new FrequencyValue(2, FrequencyUnit.MHz);
 				default:
 					// Reached only for values outside the defined members, such as an integer cast
 					// to the enum type.

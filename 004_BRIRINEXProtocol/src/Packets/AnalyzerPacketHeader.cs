@@ -166,9 +166,10 @@ namespace BRIRINEX.Protocol.Packets
                 if (!Int32.TryParse(valueMatch.Groups[2].Value, out filterBandHigh)) return false;
                 if (isNegative) filterBandHigh = -filterBandHigh;
                 // create internal values
-                var centerFrequencyValue = (int)transceiverFrequency.GetValueIn(FrequencyUnit.MHz);
-                var filterBandwidthHighValue = new FrequencyValue(centerFrequencyValue + filterBandHigh, FrequencyUnit.MHz);
-                var filterBandwidthLowValue = new FrequencyValue(centerFrequencyValue + filterBandLow, FrequencyUnit.MHz);
+                // The filter edges are signed Hz offsets from the transceiver frequency.
+                var transceiverFrequencyValue = transceiverFrequency.GetValueIn(FrequencyUnit.Hz);
+                var filterBandwidthHighValue = new FrequencyValue(transceiverFrequencyValue + filterBandHigh, FrequencyUnit.Hz);
+                var filterBandwidthLowValue = new FrequencyValue(transceiverFrequencyValue + filterBandLow, FrequencyUnit.Hz);
 
                 // Header length is the byte count of the matched header text, which AnalyzerPacket
                 // uses as the data offset.

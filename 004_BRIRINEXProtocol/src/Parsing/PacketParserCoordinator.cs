@@ -5,6 +5,7 @@ using BRIRINEX.Common.Observable;
 using BRIRINEX.Protocol.Buffer;
 using BRIRINEX.Protocol.Interfaces;
 using BRIRINEX.Protocol.Parsing.Analyzer;
+using BRIRINEX.Protocol.Parsing.CommandResponse;
 
 namespace BRIRINEX.Protocol.Parsing
 {
@@ -60,6 +61,11 @@ namespace BRIRINEX.Protocol.Parsing
 
             // add a new parser to the chain of available parsers
             _parserChain.Add(analyzerParser);
+
+            var commandResponseParser = new PacketParserInternal(
+                new CommandResponsePacketParserContext(this, new PacketParserDataBuffer("CommandResponsePacketBuffer")));
+
+            _parserChain.Add(commandResponseParser);
 
             // the entry point of the chain is the first parser in the chain
             // all incoming packets are forwarded to this entry point

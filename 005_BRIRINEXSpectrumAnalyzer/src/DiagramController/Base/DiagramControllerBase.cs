@@ -24,7 +24,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Base
 
         protected DiagramControllerBase(DiagramColorSettings colorSettings)
         {
-            _frequencyAxisUnit = FrequencyUnit.Khz;
+            _frequencyAxisUnit = FrequencyUnit.KHz;
             colorSettings.AddListener(this);
         }
 

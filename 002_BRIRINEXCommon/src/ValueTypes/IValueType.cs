@@ -1,0 +1,9 @@
+namespace BRIRINEX.Common.ValueTypes
+{
+	/// <summary>
+	/// Marker for the values a command response can carry.
+	/// </summary>
+	public interface IValueType
+	{
+	}
+}
