@@ -15,6 +15,9 @@ namespace BRIRINEX.Communication
                 case ConnectionType.Dummy:
                     return new DummyConnection((DummyConnectionSettings) connectionSettings);
 
+                case ConnectionType.Usb:
+                    return new UsbConnection();
+
                 default:
                     throw new NotSupportedException(string.Format(
                         "Connection type '{0}' is not supported yet.", connectionSettings.Type));

@@ -36,6 +36,10 @@ namespace BRIRINEX.Tests
             listener.WaitFor(BririnexControlSetting.CenterFrequency, () => control.CenterFrequency.AreSame(new FrequencyValue(7200, FrequencyUnit.KHz)));
 
             control.Disconnect();
+            while (listener.NextData(300) != null)
+            {
+            }
+            Assert.Null(listener.NextData(300));
             Assert.False(control.IsConnected);
             Assert.False(control.IsAnalyzerRunning);
         }
@@ -68,10 +72,10 @@ namespace BRIRINEX.Tests
             private readonly BlockingCollection<byte[]> _data = new BlockingCollection<byte[]>();
             private readonly BlockingCollection<BririnexControlSetting> _settings = new BlockingCollection<BririnexControlSetting>();
 
-            public byte[] NextData()
+            public byte[] NextData(int timeout = 5000)
             {
                 byte[] data;
-                Assert.True(_data.TryTake(out data, 5000), "no analyzer data");
+                _data.TryTake(out data, timeout);
                 return data;
             }
 
