@@ -297,7 +297,7 @@ namespace BRIRINEX.SpectrumAnalyzer
                                                // is dBuV. Other units show the value but leave the
                                                // field disabled.
                                                var enabled = _bririnexControl.SignalStrengthUnit ==
-                                                                AnalyzerSignalStrength.dBuV;
+                                                                AnalyzerSignalStrength.DecibelMicroVolts;
                                                numAntennaFactor.Enabled = enabled;
                                                // NumericUpDown raises ValueChanged when Value
                                                // changes, so while settings are enabled this value

@@ -111,7 +111,7 @@ namespace BRIRINEX.SpectrumAnalyzer
                     {
                         switch (_connectionSettings.Type)
                         {
-                            case ConnectionType.Simulated:
+                            case ConnectionType.Dummy:
                                 connectionType = Resources.SimulatedConnection;
                                 break;
                             case ConnectionType.Usb:

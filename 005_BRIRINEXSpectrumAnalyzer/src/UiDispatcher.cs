@@ -7,9 +7,9 @@ namespace BRIRINEX.SpectrumAnalyzer
     public class UiDispatcher
     {
         private readonly ITaskDispatcher _taskDispatcher;
-        private readonly Control _targetControl;
+        private readonly System.Windows.Forms.Control _targetControl;
 
-        public UiDispatcher(Control targetControl, ITaskDispatcher taskDispatcher)
+        public UiDispatcher(System.Windows.Forms.Control targetControl, ITaskDispatcher taskDispatcher)
         {
             _targetControl = targetControl;
             _taskDispatcher = taskDispatcher;

@@ -9,7 +9,7 @@ namespace BRIRINEX.Common.Helper
 		/// <summary>
 		/// Returns the DescriptionAttribute text, or the member name when none is present.
 		/// </summary>
-		public static string GetDescription(Enum enumMember)
+		public static string GetDescription(this Enum enumMember)
 		{
 			// Combined flag values have no matching member and fall back to ToString.
 			var memberInfo = enumMember.GetType().GetMembers().FirstOrDefault(m => m.Name == enumMember.ToString());

@@ -47,8 +47,12 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Buffer
             _checkWaitHandle.Reset();
         }
 
+        /// <summary>
+        /// Waits until the worker thread, once stopped, has finished forwarding.
+        /// </summary>
         public void WaitForCompletion()
         {
+            _bufferThread?.Join();
         }
 
         private void Start()

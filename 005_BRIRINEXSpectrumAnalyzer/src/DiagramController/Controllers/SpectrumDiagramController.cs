@@ -12,7 +12,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
     /// <summary>
     /// Class representing the controller of the spectrum diagram.
     /// </summary>
-    class SpectrumDiagramController : DiagramControllerBase, ISpectrumDiagramController
+    class SpectrumDiagramController : DiagramControllerBase, ISpectrumDiagramController, Control.IBririnexControlListener, IDiagramColorSettingsListener
     {
         // channel indices
         private const int RAW_DATA_CHANNEL_INDEX = 0;
@@ -493,7 +493,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                     // arrives.
                     System.Windows.Forms.Application.DoEvents();
                     break;
-                case Control.BririnexControlSetting.TRxFrequency:
+                case Control.BririnexControlSetting.TransceiverFrequency:
                     // determine fast update
                     var currentCursorUpdate = DateTime.Now;
                     var elapsedSinceLastUpdate = currentCursorUpdate - _lastCursorUpdate;
@@ -518,7 +518,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
 
                     UpdateFrequencyCursor();
                     // During a drag the zone is redrawn here together with the cursor. Outside a
-                    // drag the zone follows RxFrequencyHigh instead, so each change moves the zone
+                    // drag the zone follows FilterBandwidth instead, so each change moves the zone
                     // only once.
                     if (_fastCursorUpdate)
                     {
@@ -530,6 +530,12 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                     UpdateXAxis();
                     ResetPeakHoldBuffers();
                     System.Windows.Forms.Application.DoEvents();
+                    // This mirrors the TRX branch: outside a drag this setting moves the zone, and
+                    // during a drag the TRX branch has already done so.
+                    if (!_fastCursorUpdate)
+                    {
+                        UpdateFilterBandwidthZone();
+                    }
                     break;
                 case Control.BririnexControlSetting.RefLevel:
                 case Control.BririnexControlSetting.SignalStrengthUnit:
@@ -541,16 +547,9 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                     ResetPeakHoldBuffers();
                     break;
                 case Control.BririnexControlSetting.ScanWidth:
+                    // The X axis spans the scan width, so it follows a span change.
+                    UpdateXAxis();
                     ResetPeakHoldBuffers();
-                    break;
-
-                case Control.BririnexControlSetting.RxFrequencyHigh:
-                    // This mirrors the TRX branch: outside a drag this setting moves the zone, and
-                    // during a drag the TRX branch has already done so.
-                    if (!_fastCursorUpdate)
-                    {
-                        UpdateFilterBandwidthZone();
-                    }
                     break;
             }
         }

@@ -260,7 +260,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                 // A change of centre frequency or span makes the old rows meaningless, so the
                 // history is cleared before the axis moves. DoEvents then flushes the dispatched
                 // UI updates.
-                case BririnexControlSetting.AnalyzerCenterFrequency:
+                case BririnexControlSetting.CenterFrequency:
                     ClearDiagramData();
                     UpdateYAxis();
                     UpdateCursor();
@@ -271,26 +271,26 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                     UpdateCursor();
                     break;
 
-                case BririnexControlSetting.AnalyzerScanWidth:
+                case BririnexControlSetting.ScanWidth:
                     ClearDiagramData();
                     UpdateYAxis();
                     UpdateCursor();
                     Application.DoEvents();
                     break;
 
-                case BririnexControlSetting.AnalyzerSignalStrengthUnit:
-                case BririnexControlSetting.AnalyzerRefLevel:
+                case BririnexControlSetting.SignalStrengthUnit:
+                case BririnexControlSetting.RefLevel:
                     UpdateLevelAxis();
                     break;
 
                 // Unlike a change of reference level or unit, a new level range also discards the
                 // old rows.
-                case BririnexControlSetting.AnalyzerLevelRange:
+                case BririnexControlSetting.LevelRange:
                     ClearDiagramData();
                     UpdateLevelAxis();
                     break;
 
-                case BririnexControlSetting.AnalyzerSignalIntegrationWeight:
+                case BririnexControlSetting.ExponentialAverage:
                     UpdateLevelAxis();
                     break;
             }
