@@ -58,7 +58,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             if (e.Button == MouseButtons.Left)
             {
                 _movedSelector = e.Y < Height / 2 ? Selector.Upper : Selector.Lower;
-                MoveSelector(e.X);
+                MoveSelector(e.X, _movedSelector.Value);
             }
         }
 
@@ -67,7 +67,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             base.OnMouseMove(e);
             if (_movedSelector.HasValue)
             {
-                MoveSelector(e.X);
+                MoveSelector(e.X, _movedSelector.Value);
             }
         }
 
@@ -81,11 +81,6 @@ namespace BRIRINEX.SpectrumAnalyzer
                 MoveSelector(e.X, selector);
                 SelectorChanged?.Invoke(this, selector, selector == Selector.Upper ? UpperLevel : LowerLevel);
             }
-        }
-
-        private void MoveSelector(int x)
-        {
-            MoveSelector(x, _movedSelector.Value);
         }
 
         private void MoveSelector(int x, Selector selector)

@@ -12,6 +12,9 @@ namespace UsbDriver
     /// </summary>
     public static class UsbBus
     {
+        // The plugged-in device keeps its state from one open to the next.
+        private static readonly SimulatedBririnex Device = new SimulatedBririnex();
+
         /// <summary>
         /// Whether the simulated BRIRINEX is plugged in; unplugging it makes open devices fail.
         /// </summary>
@@ -27,7 +30,7 @@ namespace UsbDriver
                 return null;
             }
 
-            return new UsbDevice(new SimulatedBririnex());
+            return new UsbDevice(Device);
         }
     }
 
