@@ -156,11 +156,11 @@ namespace Mitov.PlotLab
         private void DrawLevelBar(Graphics graphics, Rectangle area)
         {
             var bar = new Rectangle(area.Right + 10, area.Top, Levels.BarWidth, area.Height);
-            for (int y = 0; y < bar.Height; y++)
+            using (var pen = new Pen(Color.Black))
             {
-                double value = Levels.Axis.Max - y * (Levels.Axis.Max - Levels.Axis.Min) / bar.Height;
-                using (var pen = new Pen(LevelColor(value)))
+                for (int y = 0; y < bar.Height; y++)
                 {
+                    pen.Color = LevelColor(Levels.Axis.Max - y * (Levels.Axis.Max - Levels.Axis.Min) / bar.Height);
                     graphics.DrawLine(pen, bar.Left, bar.Top + y, bar.Right, bar.Top + y);
                 }
             }
