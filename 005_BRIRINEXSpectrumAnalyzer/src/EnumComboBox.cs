@@ -6,19 +6,27 @@ namespace BRIRINEX.SpectrumAnalyzer
 {
     /// <summary>
     /// Lists the members of an enumeration by their descriptions; SelectedMemberChanged is raised
-    /// only on the user's choice, not when code sets SelectedMember.
+    /// on the user's choice, by mouse or keyboard, not when code sets SelectedMember or
+    /// EnumerationType.
     /// </summary>
     public class EnumComboBox : UserControl
     {
         private readonly ComboBox _comboBox;
         private Type _enumerationType;
+        private bool _settingValue;
 
         public event Action<object, Enum> SelectedMemberChanged;
 
         public EnumComboBox()
         {
             _comboBox = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
-            _comboBox.SelectionChangeCommitted += (sender, e) => SelectedMemberChanged?.Invoke(this, SelectedMember);
+            _comboBox.SelectedIndexChanged += (sender, e) =>
+            {
+                if (!_settingValue)
+                {
+                    SelectedMemberChanged?.Invoke(this, SelectedMember);
+                }
+            };
             Controls.Add(_comboBox);
         }
 
@@ -28,6 +36,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             set
             {
                 _enumerationType = value;
+                _settingValue = true;
                 _comboBox.Items.Clear();
                 if (value != null)
                 {
@@ -36,6 +45,7 @@ namespace BRIRINEX.SpectrumAnalyzer
                         _comboBox.Items.Add(member.GetDescription());
                     }
                 }
+                _settingValue = false;
             }
         }
 
@@ -51,7 +61,9 @@ namespace BRIRINEX.SpectrumAnalyzer
             }
             set
             {
+                _settingValue = true;
                 _comboBox.SelectedIndex = value == null ? -1 : Array.IndexOf(Enum.GetValues(_enumerationType), value);
+                _settingValue = false;
             }
         }
     }

@@ -278,11 +278,12 @@ namespace BRIRINEX.Tests
                    .Invoke(control, new object[] { args });
         }
 
+        /// <summary>
+        /// Chooses as the keyboard does: the selection changes and no SelectionChangeCommitted is raised.
+        /// </summary>
         private static void Choose(EnumComboBox box, Enum member)
         {
-            var comboBox = (ComboBox) box.Controls[0];
-            comboBox.SelectedIndex = Array.IndexOf(Enum.GetValues(member.GetType()), member);
-            Raise(comboBox, "OnSelectionChangeCommitted", EventArgs.Empty);
+            ((ComboBox) box.Controls[0]).SelectedIndex = Array.IndexOf(Enum.GetValues(member.GetType()), member);
         }
 
         private static void Type(FrequencyControl field, string text)
