@@ -20,6 +20,12 @@ namespace BRIRINEX.Tests
             Assert.Equal("12500 KHz", value.ToString());
             Assert.True(FrequencyValue.Parse(value.ToString()).AreSame(new FrequencyValue(12.5, FrequencyUnit.MHz)));
             Assert.Equal("100 Hz", FrequencyValue.Parse("100hz").ToString());
+
+            // Equal values whose conversion rounds are the same, whichever is asked.
+            var kilohertz = new FrequencyValue(2010, FrequencyUnit.KHz);
+            var megahertz = new FrequencyValue(2.01, FrequencyUnit.MHz);
+            Assert.True(kilohertz.AreSame(megahertz) && megahertz.AreSame(kilohertz));
+            Assert.False(kilohertz.AreSame(new FrequencyValue(2010.001, FrequencyUnit.KHz)));
         }
 
         [Fact]

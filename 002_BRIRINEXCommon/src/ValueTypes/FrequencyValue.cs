@@ -174,8 +174,7 @@ namespace BRIRINEX.Common.ValueTypes
 		#region Object methods
 
 		/// <summary>
-		/// Compares after converting the other value into this unit, so 1 KHz and 1000 Hz are the
-		/// same.
+		/// Compares both values in Hz, so 1 KHz and 1000 Hz are the same.
 		/// </summary>
 		public bool AreSame(FrequencyValue otherFrequency)
 		{
@@ -184,10 +183,10 @@ namespace BRIRINEX.Common.ValueTypes
 				return false;
 			}
 
-			double otherConvertedValue = otherFrequency.GetValueIn(Unit);
-			// Double.Epsilon makes this nearly exact equality, so rounding in conversion can make
-			// equal values differ.
-			return Math.Abs(Value - otherConvertedValue) <= Double.Epsilon;
+			double otherConvertedValue = otherFrequency.GetValueIn(FrequencyUnit.Hz);
+			// Values within a microhertz are the same, so rounding in the unit conversion (2.01 MHz
+			// against 2010 KHz) does not make equal values differ, whichever is compared first.
+			return Math.Abs(GetValueIn(FrequencyUnit.Hz) - otherConvertedValue) <= 1e-6;
 		}
 
 		public override string ToString()

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace BRIRINEX.Common.ValueTypes
 {
@@ -19,8 +20,8 @@ namespace BRIRINEX.Common.ValueTypes
 			rawValue = rawValue.Trim();
 
 			Status status;
-			// Case-insensitive, so "on" and "OFF" both parse.
-			if (Enum.TryParse(rawValue, true, out status))
+			// Case-insensitive, so "on" and "OFF" both parse; a number is no status word.
+			if (Enum.GetNames(typeof(Status)).Contains(rawValue, StringComparer.OrdinalIgnoreCase) && Enum.TryParse(rawValue, true, out status))
 			{
 				parsedValue = new StatusValue(status);
 				return true;
