@@ -6,7 +6,7 @@ namespace BRIRINEX.SpectrumAnalyzer
 {
     /// <summary>
     /// Two levels within 0..1 on one bar, moved with the mouse: the upper handle above the bar,
-    /// the lower one below it. UpperLevel stays at or below LowerLevel. SelectorChanged is raised
+    /// the lower one below it. LowerLevel stays at or below UpperLevel. SelectorChanged is raised
     /// when the user lets a handle go.
     /// </summary>
     public class ContrastSelector : System.Windows.Forms.Control
@@ -32,9 +32,9 @@ namespace BRIRINEX.SpectrumAnalyzer
             Cursor = Cursors.Hand;
         }
 
-        public double UpperLevel { get; private set; }
+        public double UpperLevel { get; private set; } = 1;
 
-        public double LowerLevel { get; private set; } = 1;
+        public double LowerLevel { get; private set; }
 
         private int BarLeft { get { return HANDLE_SIZE; } }
 
@@ -46,8 +46,8 @@ namespace BRIRINEX.SpectrumAnalyzer
             var graphics = e.Graphics;
             int middle = Height / 2;
             graphics.FillRectangle(Brushes.Gray, BarLeft, middle - 2, BarWidth, 4);
-            graphics.FillRectangle(Brushes.SteelBlue, (float) (BarLeft + UpperLevel * BarWidth), middle - 2,
-                                   (float) ((LowerLevel - UpperLevel) * BarWidth), 4);
+            graphics.FillRectangle(Brushes.SteelBlue, (float) (BarLeft + LowerLevel * BarWidth), middle - 2,
+                                   (float) ((UpperLevel - LowerLevel) * BarWidth), 4);
             DrawHandle(graphics, UpperLevel, middle - 3, -1);
             DrawHandle(graphics, LowerLevel, middle + 3, 1);
         }
@@ -88,11 +88,11 @@ namespace BRIRINEX.SpectrumAnalyzer
             double level = Math.Max(0, Math.Min(1, (x - BarLeft) / (double) BarWidth));
             if (selector == Selector.Upper)
             {
-                UpperLevel = Math.Min(level, LowerLevel);
+                UpperLevel = Math.Max(level, LowerLevel);
             }
             else
             {
-                LowerLevel = Math.Max(level, UpperLevel);
+                LowerLevel = Math.Min(level, UpperLevel);
             }
             Invalidate();
         }

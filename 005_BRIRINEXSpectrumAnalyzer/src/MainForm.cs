@@ -227,8 +227,8 @@ namespace BRIRINEX.SpectrumAnalyzer
             {
                 // The levels are read here and captured as locals, so the dispatched call does not
                 // read the control itself.
-                double minValue = contrastSelector.UpperLevel;
-                double maxValue = contrastSelector.LowerLevel;
+                double minValue = contrastSelector.LowerLevel;
+                double maxValue = contrastSelector.UpperLevel;
                 _taskDispatcher.Dispatch(() => _waterfallDiagramController.SetContrast(minValue, maxValue));
             }
         }
@@ -252,20 +252,21 @@ namespace BRIRINEX.SpectrumAnalyzer
         {
             newColor = currentColor;
 
-            ColorDialog colorDialog = new ColorDialog
+            using (ColorDialog colorDialog = new ColorDialog
                 {
                     Color = currentColor,
                     AllowFullOpen = true,
                     AnyColor = true,
                     FullOpen = true
-                };
-
-            if (colorDialog.ShowDialog() == DialogResult.OK)
+                })
             {
-                newColor = colorDialog.Color;
-                // Color equality also compares the name and known-colour state, so a named colour
-                // and the same ARGB from the dialog count as different.
-                return newColor != currentColor;
+                if (colorDialog.ShowDialog() == DialogResult.OK)
+                {
+                    newColor = colorDialog.Color;
+                    // Color equality also compares the name and known-colour state, so a named colour
+                    // and the same ARGB from the dialog count as different.
+                    return newColor != currentColor;
+                }
             }
             return false;
         }

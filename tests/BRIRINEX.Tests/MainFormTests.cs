@@ -203,11 +203,13 @@ namespace BRIRINEX.Tests
             Raise(brightness, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             WaitUntil(() => WaterfallChart.Levels.Colors[0].Color == Color.FromArgb(127, 127, 255));
 
+            // Raising the lower level, the minimum, pads the ramp's low end with its first colour.
             var contrast = Get<ContrastSelector>(_form, "contrastSelector");
-            Raise(contrast, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 1, 0));
-            Raise(contrast, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, contrast.Width / 2, 1, 0));
-            Assert.True(contrast.UpperLevel > 0.3 && contrast.UpperLevel <= contrast.LowerLevel);
+            Raise(contrast, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, contrast.Height - 1, 0));
+            Raise(contrast, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, contrast.Width / 2, contrast.Height - 1, 0));
+            Assert.True(contrast.LowerLevel > 0.3 && contrast.LowerLevel <= contrast.UpperLevel);
             WaitUntil(() => WaterfallChart.Levels.Colors.Count > 6);
+            Assert.Equal(WaterfallChart.Levels.Colors[0].Color, WaterfallChart.Levels.Colors[1].Color);
         }
 
         [Fact]

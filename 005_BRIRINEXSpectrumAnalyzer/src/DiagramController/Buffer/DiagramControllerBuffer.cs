@@ -10,7 +10,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Buffer
 
     /// <summary>
     /// Moves device callbacks onto a named worker thread, which runs from analyzer start to stop.
-    /// The worker forwards at most one setting and one data packet for each signal it takes.
+    /// The worker forwards every queued setting and data packet for each signal it takes.
     /// </summary>
     internal class DiagramControllerBuffer : ObservableObject, IBririnexControlListener
     {
@@ -57,6 +57,8 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Buffer
 
         private void Start()
         {
+            // A worker told to stop may not have seen the flag yet; it ends before the next starts.
+            WaitForCompletion();
             _bufferThread = new Thread(CheckBuffers);
             _doCheckBuffers = true;
             _bufferThread.Name = string.Format("{0}Thread", _bufferName);
@@ -79,12 +81,12 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Buffer
             while (_doCheckBuffers)
             {
                 // This is an auto-reset event with a 50 ms timeout. A timeout only rechecks the
-                // stop flag, and several enqueues can merge into one signal, so queued items can
-                // stay pending until the next Set.
+                // stop flag, and several enqueues can merge into one signal, so each signal
+                // empties both queues.
                 if (_checkWaitHandle.WaitOne(50))
                 {
                     BririnexControlSetting setting;
-                    if (_settingsBuffer.TryDequeue(out setting))
+                    while (_settingsBuffer.TryDequeue(out setting))
                     {
                         // On each wake, settings are dispatched before data, so an axis change is
                         // applied before the next packet is added.
@@ -92,7 +94,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Buffer
                     }
 
                     byte[] analyzerData;
-                    if (_dataBuffer.TryDequeue(out analyzerData))
+                    while (_dataBuffer.TryDequeue(out analyzerData))
                     {
                         ListenerGun.FireDiagramDataAvailable(analyzerData);
                     }

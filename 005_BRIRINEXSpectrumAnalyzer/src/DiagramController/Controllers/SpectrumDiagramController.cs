@@ -261,6 +261,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                 _bririnexControl.RemoveListener(_controllerBuffer);
                 _bririnexControl.RemoveListener(this);
             }
+            _fastCursorResetTimer?.Dispose();
         }
 
         /// <inheritdoc />
@@ -729,14 +730,15 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
                 var convertedData = Control.Converter.AnalyzerDataConverter.ApplyControlSettings(data, _bririnexControl);
 
                 // The buffers are fed before the dispatch so the peaks include this block when
-                // they are read on the UI thread.
+                // they are read on the UI thread. Each buffer field is read once, since the UI
+                // thread may disable its hold meanwhile.
                 if (MinHoldEnabled)
                 {
-                    _minHoldBuffer.FeedBuffer(convertedData);
+                    _minHoldBuffer?.FeedBuffer(convertedData);
                 }
                 if (MaxHoldEnabled)
                 {
-                    _maxHoldBuffer.FeedBuffer(convertedData);
+                    _maxHoldBuffer?.FeedBuffer(convertedData);
                 }
 
                 _diagramDispatcher.Dispatch(() =>
