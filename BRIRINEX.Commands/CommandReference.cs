@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace BRIRINEX.Commands
 {
     /// <summary>
-    /// Represents omnirigs custom commands constant values.
+    /// Represents the constant values of the custom commands.
     /// </summary>
     internal static class CommandReference
     {

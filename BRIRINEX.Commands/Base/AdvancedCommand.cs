@@ -3,7 +3,7 @@ using System.Text;
 namespace BRIRINEX.Commands.Base
 {
     /// <summary>
-    /// Represents an advanced custom omnirig command.
+    /// Represents an advanced custom command.
     /// </summary>
     public class AdvancedCommand : SimpleCommand
     {

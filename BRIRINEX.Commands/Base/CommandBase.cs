@@ -1,7 +1,7 @@
 namespace BRIRINEX.Commands.Base
 {
     /// <summary>
-    /// Represents the base structure of a command that can be sent to Omnirig.
+    /// Represents the base structure of a command that can be sent to the BRIRINEX.
     /// </summary>
     public abstract class CommandBase : ICommand
     {

@@ -3,7 +3,7 @@ using System.Text;
 namespace BRIRINEX.Commands.Base
 {
     /// <summary>
-    /// Represents a simple custom omnirig command.
+    /// Represents a simple custom command.
     /// </summary>
     public abstract class SimpleCommand : CommandBase
     {

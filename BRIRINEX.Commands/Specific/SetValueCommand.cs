@@ -10,7 +10,7 @@ namespace BRIRINEX.Commands.Specific
         /// <summary>
         /// Creates a set value command from scratch.
         /// </summary>
-        /// <param name="identifier">The custom omnirig identifier.</param>
+        /// <param name="identifier">The identifier of the command.</param>
         /// <param name="value">The value to set.</param>
         public SetValueCommand(string identifier, string value)
             : base(identifier, CommandReference.ModifierSetValue, value)
