@@ -20,7 +20,7 @@ namespace BRIRINEX.Control.Converter
             {
                 // E.g. ref -20, range 100: step 0.4, offset -120; byte 4 gives -120 dBm and byte
                 // 254 gives -20 dBm.
-                convertedData[i] = (double) (offsetValue + ((data[i] - 4d)*scaleValue));
+                convertedData[i] = offsetValue + ((data[i] - 4d)*scaleValue);
                 convertedData[i] = control.SignalStrengthUnit.ApplySignalCorrection(convertedData[i], control.AntennaFactor);
             }
 

@@ -36,8 +36,7 @@ namespace BRIRINEX.Control.Converter
 
 			try
 			{
-				TEnum enumValue = (TEnum)Enum.ToObject(typeof(TEnum), selectorValue);
-				return enumValue;
+				return (TEnum)Enum.ToObject(typeof(TEnum), selectorValue);
 			}
 			catch(Exception ex)
 			{	

@@ -181,8 +181,7 @@ namespace BRIRINEX.Control.Device
 
         public void KeepAnalyzerAlive()
         {
-            ICommand command = CommandFactory.CreateAliveCommand();
-            SendCommand(command);
+            SendCommand(CommandFactory.CreateAliveCommand());
         }
 
         public void OnAnalyzerPacketAvailable(AnalyzerPacket newPacket)
