@@ -13,7 +13,7 @@ namespace BRIRINEX.Protocol.Packets
         /// Marks the end of an analyzer frame and sits after the measurement data, so it counts
         /// toward the length check in TryParse.
         /// </summary>
-        private static readonly byte[] _packetSuffix = new[] { Convert.ToByte(0xFF), Convert.ToByte(0x20), Convert.ToByte(0x20), Convert.ToByte(0xFF), Convert.ToByte(0x0D), Convert.ToByte(0x0A) };
+        private static readonly byte[] _packetSuffix = new byte[] { 0xFF, 0x20, 0x20, 0xFF, 0x0D, 0x0A };
 
 
 

@@ -101,8 +101,7 @@ namespace BRIRINEX.Protocol.Packets
             var match = regex.Match(byteRepresentation);
             if (match.Success) {
                 int matchIndex = match.Groups[0].Index;
-                int result = (startIndex ? match.Groups[0].Index : (matchIndex + match.Groups[0].Value.Length - 1)) + offset;
-                return result;
+                return (startIndex ? matchIndex : (matchIndex + match.Groups[0].Value.Length - 1)) + offset;
             }
 
             return -1;

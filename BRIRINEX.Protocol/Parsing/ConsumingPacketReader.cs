@@ -85,11 +85,9 @@ namespace BRIRINEX.Protocol.Parsing
 
         private static void HandleDataInFrontOfPacket(IPacketParserContext parserContext, int packetStartIndex, List<byte> bufferSnapshot)
         {
-            int dataLengthInFrontOfPacket = packetStartIndex - 0;
-
             // Bytes before a packet start are not this parser's format, so they go to the next
             // parser in the chain.
-            var remainingData = bufferSnapshot.GetRange(0, dataLengthInFrontOfPacket);
+            var remainingData = bufferSnapshot.GetRange(0, packetStartIndex);
             ForwardToNextParser(parserContext, remainingData);
 
             parserContext.DataBuffer.RemoveBufferData(remainingData);
