@@ -3,7 +3,7 @@ using BRIRINEX.SpectrumAnalyzer.Properties;
 
 namespace BRIRINEX.SpectrumAnalyzer.Utility
 {
-    public static class IadatControlExtensions
+    public static class BririnexControlExtensions
     {
         /// <summary>
         /// Counterpart of SettingsFactory.GetControlSettings; a field saved here must also be read
