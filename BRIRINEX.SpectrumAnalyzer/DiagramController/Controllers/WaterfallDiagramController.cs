@@ -203,7 +203,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
             UpdateWaterfallColorRange();
         }
 
-        #region IADATControlListener implementation
+        #region IBririnexControlListener implementation
 
         void IBririnexControlListener.OnDeviceConnected()
         {}
@@ -234,7 +234,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
         void IBririnexControlListener.OnAnalyzerDataAvailable(byte[] analyzerData)
         {}
 
-        #endregion IADATControlListener implementation
+        #endregion IBririnexControlListener implementation
 
         void IDiagramColorSettingsListener.OnDiagramColorChanged(DiagramColor diagramColor, Color newColor)
         {
