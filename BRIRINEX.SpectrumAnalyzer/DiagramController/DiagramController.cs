@@ -3,7 +3,7 @@ using System.Drawing;
 
 using BRIRINEX.Common.Helper;
 using BRIRINEX.Common.Observable;
-using SettingsController = BRIRINEX.SpectrumAnalyzer.Properties.Settings;
+using BRIRINEX.SpectrumAnalyzer.Properties;
 
 namespace BRIRINEX.SpectrumAnalyzer.DiagramController
 {
@@ -53,7 +53,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Interfaces
 
         void UpdateDiagramSettings();
 
-        void SaveDiagramSettings(SettingsController settings);
+        void SaveDiagramSettings(Settings settings);
     }
 
     #endregion

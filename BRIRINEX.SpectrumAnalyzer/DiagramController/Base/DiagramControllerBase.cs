@@ -7,8 +7,7 @@ using BRIRINEX.Control;
 using BRIRINEX.SpectrumAnalyzer.DiagramController.Buffer;
 using BRIRINEX.SpectrumAnalyzer.DiagramController.Interfaces;
 using Vcl;
-using DiagramSettings = BRIRINEX.SpectrumAnalyzer.Properties.Settings;
-using EnumHelper = BRIRINEX.Common.Helper.EnumHelper;
+using BRIRINEX.SpectrumAnalyzer.Properties;
 
 namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Base
 {
@@ -46,7 +45,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Base
 
         public abstract void UpdateDiagramSettings();
 
-        public abstract void SaveDiagramSettings(DiagramSettings settings);
+        public abstract void SaveDiagramSettings(Settings settings);
 
         public abstract void OnUpdateDiagramSetting(BririnexControlSetting changedSetting);
 

@@ -13,7 +13,7 @@ using BRIRINEX.SpectrumAnalyzer.DiagramController.Interfaces;
 using Mitov.PlotLab;
 using Vcl;
 using EnumHelper = BRIRINEX.Common.Helper.EnumHelper;
-using WaterfallSettings = BRIRINEX.SpectrumAnalyzer.Properties.Settings;
+using BRIRINEX.SpectrumAnalyzer.Properties;
 
 namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
 {
@@ -62,7 +62,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
         {
             _diagram.Title.Text = "Analyzer Waterfall";
             _diagram.Title.Font = LabelFont;
-            _diagram.BackColor = WaterfallSettings.Default.WaterfallBackColor;
+            _diagram.BackColor = Settings.Default.WaterfallBackColor;
 
             // With Vertical set, frequency runs along the Y axis. UpdateYAxis therefore writes the
             // span to both the Y tick limits and the X data limits.
@@ -100,7 +100,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
             WaterfallCursor trxCursor = new WaterfallCursor
             {
                 Name = "TRX",
-                Color = WaterfallSettings.Default.WaterfallTRXCursorColor,
+                Color = Settings.Default.WaterfallTRXCursorColor,
                 Kind = DisplayCursorKind.Horizontal,
                 Visible = false
             };
@@ -151,7 +151,7 @@ namespace BRIRINEX.SpectrumAnalyzer.DiagramController.Controllers
             }
         }
 
-        public override void SaveDiagramSettings(WaterfallSettings settings)
+        public override void SaveDiagramSettings(Settings settings)
         {
             WaterfallCursor trxCursor = _diagram.Cursors[TRX_CURSOR_INDEX];
             settings.WaterfallTRXCursorColor = trxCursor.Color;
