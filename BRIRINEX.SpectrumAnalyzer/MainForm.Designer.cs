@@ -277,7 +277,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             this.labMaxHoldText = new System.Windows.Forms.Label();
             this.pbMaxHoldIcon = new System.Windows.Forms.PictureBox();
             this.pbBrightnessIcon = new System.Windows.Forms.PictureBox();
-            this.labBrightnessTest = new System.Windows.Forms.Label();
+            this.labBrightnessText = new System.Windows.Forms.Label();
             this.labContrastText = new System.Windows.Forms.Label();
             this.pbContrastIcon = new System.Windows.Forms.PictureBox();
             this.trbBrightness = new System.Windows.Forms.TrackBar();
@@ -299,7 +299,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             this.labSpectrumBackgroundText = new System.Windows.Forms.Label();
             this.labSpectrumGridColorText = new System.Windows.Forms.Label();
             this.panWaterfallBackground = new System.Windows.Forms.Panel();
-            this.labSpectrumTrxColor = new System.Windows.Forms.Label();
+            this.labSpectrumTrxColorText = new System.Windows.Forms.Label();
             this.labSpectrumBandwidthColorText = new System.Windows.Forms.Label();
             this.labRawDataColorText = new System.Windows.Forms.Label();
             this.labMinHoldColorText = new System.Windows.Forms.Label();
@@ -446,7 +446,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             this.diagramSettingsLayoutPanel.Controls.Add(this.labMaxHoldText, 4, 0);
             this.diagramSettingsLayoutPanel.Controls.Add(this.pbMaxHoldIcon, 3, 0);
             this.diagramSettingsLayoutPanel.Controls.Add(this.pbBrightnessIcon, 0, 0);
-            this.diagramSettingsLayoutPanel.Controls.Add(this.labBrightnessTest, 1, 0);
+            this.diagramSettingsLayoutPanel.Controls.Add(this.labBrightnessText, 1, 0);
             this.diagramSettingsLayoutPanel.Controls.Add(this.labContrastText, 1, 1);
             this.diagramSettingsLayoutPanel.Controls.Add(this.pbContrastIcon, 0, 1);
             this.diagramSettingsLayoutPanel.Controls.Add(this.trbBrightness, 2, 0);
@@ -527,16 +527,16 @@ namespace BRIRINEX.SpectrumAnalyzer
             this.pbBrightnessIcon.TabIndex = 6;
             this.pbBrightnessIcon.TabStop = false;
             // 
-            // labBrightnessTest
+            // labBrightnessText
             // 
-            this.labBrightnessTest.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.labBrightnessTest.AutoSize = true;
-            this.labBrightnessTest.Location = new System.Drawing.Point(31, 19);
-            this.labBrightnessTest.Margin = new System.Windows.Forms.Padding(5, 0, 0, 0);
-            this.labBrightnessTest.Name = "labBrightnessTest";
-            this.labBrightnessTest.Size = new System.Drawing.Size(59, 13);
-            this.labBrightnessTest.TabIndex = 0;
-            this.labBrightnessTest.Text = "Brightness:";
+            this.labBrightnessText.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labBrightnessText.AutoSize = true;
+            this.labBrightnessText.Location = new System.Drawing.Point(31, 19);
+            this.labBrightnessText.Margin = new System.Windows.Forms.Padding(5, 0, 0, 0);
+            this.labBrightnessText.Name = "labBrightnessText";
+            this.labBrightnessText.Size = new System.Drawing.Size(59, 13);
+            this.labBrightnessText.TabIndex = 0;
+            this.labBrightnessText.Text = "Brightness:";
             // 
             // labContrastText
             // 
@@ -648,7 +648,7 @@ namespace BRIRINEX.SpectrumAnalyzer
             this.diagramColorsLayoutPanel.Controls.Add(this.labSpectrumBackgroundText, 0, 1);
             this.diagramColorsLayoutPanel.Controls.Add(this.labSpectrumGridColorText, 0, 2);
             this.diagramColorsLayoutPanel.Controls.Add(this.panWaterfallBackground, 1, 0);
-            this.diagramColorsLayoutPanel.Controls.Add(this.labSpectrumTrxColor, 2, 1);
+            this.diagramColorsLayoutPanel.Controls.Add(this.labSpectrumTrxColorText, 2, 1);
             this.diagramColorsLayoutPanel.Controls.Add(this.labSpectrumBandwidthColorText, 2, 2);
             this.diagramColorsLayoutPanel.Controls.Add(this.labRawDataColorText, 4, 0);
             this.diagramColorsLayoutPanel.Controls.Add(this.labMinHoldColorText, 4, 1);
@@ -826,16 +826,16 @@ namespace BRIRINEX.SpectrumAnalyzer
             this.panWaterfallBackground.TabIndex = 3;
             this.panWaterfallBackground.Click += new System.EventHandler(this.panWaterfallBackground_Click);
             // 
-            // labSpectrumTrxColor
+            // labSpectrumTrxColorText
             // 
-            this.labSpectrumTrxColor.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.labSpectrumTrxColor.AutoSize = true;
-            this.labSpectrumTrxColor.Location = new System.Drawing.Point(141, 44);
-            this.labSpectrumTrxColor.Margin = new System.Windows.Forms.Padding(0);
-            this.labSpectrumTrxColor.Name = "labSpectrumTrxColor";
-            this.labSpectrumTrxColor.Size = new System.Drawing.Size(107, 13);
-            this.labSpectrumTrxColor.TabIndex = 7;
-            this.labSpectrumTrxColor.Text = "Spectrum TRX Color:";
+            this.labSpectrumTrxColorText.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.labSpectrumTrxColorText.AutoSize = true;
+            this.labSpectrumTrxColorText.Location = new System.Drawing.Point(141, 44);
+            this.labSpectrumTrxColorText.Margin = new System.Windows.Forms.Padding(0);
+            this.labSpectrumTrxColorText.Name = "labSpectrumTrxColorText";
+            this.labSpectrumTrxColorText.Size = new System.Drawing.Size(107, 13);
+            this.labSpectrumTrxColorText.TabIndex = 7;
+            this.labSpectrumTrxColorText.Text = "Spectrum TRX Color:";
             // 
             // labSpectrumBandwidthColorText
             // 
@@ -1576,7 +1576,7 @@ namespace BRIRINEX.SpectrumAnalyzer
         private System.Windows.Forms.GroupBox grpDiagramSettings;
         private System.Windows.Forms.GroupBox grpDeviceSettings;
         private System.Windows.Forms.TableLayoutPanel diagramSettingsLayoutPanel;
-        private System.Windows.Forms.Label labBrightnessTest;
+        private System.Windows.Forms.Label labBrightnessText;
         private System.Windows.Forms.Label labContrastText;
         private System.Windows.Forms.PictureBox pbContrastIcon;
         private System.Windows.Forms.PictureBox pbBrightnessIcon;
@@ -1602,7 +1602,7 @@ namespace BRIRINEX.SpectrumAnalyzer
         private System.Windows.Forms.Panel panSpectrumBandwidthColor;
         private System.Windows.Forms.Panel panSpectrumTrxColor;
         private System.Windows.Forms.Panel panWaterfallTrxColor;
-        private System.Windows.Forms.Label labSpectrumTrxColor;
+        private System.Windows.Forms.Label labSpectrumTrxColorText;
         private System.Windows.Forms.Label labSpectrumBandwidthColorText;
         private System.Windows.Forms.Label labRawDataColorText;
         private System.Windows.Forms.Label labMinHoldColorText;
