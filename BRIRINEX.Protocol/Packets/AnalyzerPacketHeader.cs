@@ -26,7 +26,7 @@ namespace BRIRINEX.Protocol.Packets
         /// <summary>
         /// The sign is captured separately because the int parse below takes digits only.
         /// </summary>
-        private static readonly string _advancedNumberRegex = @"([+-]{1})\s*([0-9]+)";
+        private static readonly string _signedNumberRegex = @"([+-]{1})\s*([0-9]+)";
         private static readonly string _floatNumberRegex = @"([0-9]+\.?[0-9]*)";
 
         // analyzer packet header regexes
@@ -44,8 +44,8 @@ namespace BRIRINEX.Protocol.Packets
         /// The filter edge lines end in a NUL byte before CRLF; without it they do not match and
         /// the whole header fails.
         /// </summary>
-        private static readonly Regex _filterBandwidthLowRegex = new Regex(@"\$SBL\s+" + _advancedNumberRegex + @"\0{1}\r\n", RegexOptions.Compiled);
-        private static readonly Regex _filterBandwidthHighRegex = new Regex(@"\$SBH\s+" + _advancedNumberRegex + @"\0{1}\r\n", RegexOptions.Compiled);
+        private static readonly Regex _filterBandwidthLowRegex = new Regex(@"\$SBL\s+" + _signedNumberRegex + @"\0{1}\r\n", RegexOptions.Compiled);
+        private static readonly Regex _filterBandwidthHighRegex = new Regex(@"\$SBH\s+" + _signedNumberRegex + @"\0{1}\r\n", RegexOptions.Compiled);
 
         #endregion
 
