@@ -7,7 +7,7 @@ using BRIRINEX.SpectrumAnalyzer.Properties;
 
 namespace BRIRINEX.SpectrumAnalyzer.DiagramController
 {
-    #region IDiagramColorListener
+    #region IDiagramColorSettingsListener
 
     /// <summary>
     /// Receives user colour changes for a diagram, and may be called from any thread.
